@@ -33,6 +33,8 @@ namespace MultiStationApp
         private System.Windows.Forms.Label LblOutput;
         private System.Windows.Forms.Label LblDatabasePath;
         private System.Windows.Forms.Label LblOutputPath;
+        private System.Windows.Forms.Button buttonSelectDatabase;
+        private System.Windows.Forms.Button buttonSelectOutput;
 
 
 
@@ -91,6 +93,8 @@ namespace MultiStationApp
             this.LblOutput = new System.Windows.Forms.Label();
             this.LblDatabasePath = new System.Windows.Forms.Label();
             this.LblOutputPath = new System.Windows.Forms.Label();
+            this.buttonSelectDatabase = new System.Windows.Forms.Button();
+            this.buttonSelectOutput = new System.Windows.Forms.Button();
             this.SuspendLayout();
             // 
             // textBoxDatabase
@@ -101,7 +105,7 @@ namespace MultiStationApp
             this.textBoxDatabase.Name = "textBoxDatabase";
             this.textBoxDatabase.ReadOnly = true;
             this.textBoxDatabase.RightToLeft = System.Windows.Forms.RightToLeft.No;
-            this.textBoxDatabase.Size = new System.Drawing.Size(276, 20);
+            this.textBoxDatabase.Size = new System.Drawing.Size(240, 20);
             this.textBoxDatabase.TabIndex = 1;
             this.textBoxDatabase.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBoxDatabaseKeyPress);
             // 
@@ -158,7 +162,7 @@ namespace MultiStationApp
             this.textBoxOutput.Name = "textBoxOutput";
             this.textBoxOutput.ReadOnly = true;
             this.textBoxOutput.RightToLeft = System.Windows.Forms.RightToLeft.No;
-            this.textBoxOutput.Size = new System.Drawing.Size(276, 20);
+            this.textBoxOutput.Size = new System.Drawing.Size(240, 20);
             this.textBoxOutput.TabIndex = 3;
             // 
             // textBoxRotationZ
@@ -344,11 +348,35 @@ namespace MultiStationApp
             this.LblOutputPath.TabIndex = 27;
             this.LblOutputPath.Text = "OutPath";
             // 
+            // buttonSelectDatabase
+            // 
+            this.buttonSelectDatabase.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.buttonSelectDatabase.Location = new System.Drawing.Point(339, 39);
+            this.buttonSelectDatabase.Name = "buttonSelectDatabase";
+            this.buttonSelectDatabase.Size = new System.Drawing.Size(30, 22);
+            this.buttonSelectDatabase.TabIndex = 2;
+            this.buttonSelectDatabase.Text = "...";
+            this.buttonSelectDatabase.UseVisualStyleBackColor = true;
+            this.buttonSelectDatabase.Click += new System.EventHandler(this.buttonSelectDatabase_Click);
+            // 
+            // buttonSelectOutput
+            // 
+            this.buttonSelectOutput.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.buttonSelectOutput.Location = new System.Drawing.Point(339, 91);
+            this.buttonSelectOutput.Name = "buttonSelectOutput";
+            this.buttonSelectOutput.Size = new System.Drawing.Size(30, 22);
+            this.buttonSelectOutput.TabIndex = 28;
+            this.buttonSelectOutput.Text = "...";
+            this.buttonSelectOutput.UseVisualStyleBackColor = true;
+            this.buttonSelectOutput.Click += new System.EventHandler(this.buttonSelectOutput_Click);
+            // 
             // MultiStationGUI
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(381, 293);
+            this.Controls.Add(this.buttonSelectOutput);
+            this.Controls.Add(this.buttonSelectDatabase);
             this.Controls.Add(this.LblOutputPath);
             this.Controls.Add(this.LblDatabasePath);
             this.Controls.Add(this.LblOutput);

@@ -146,6 +146,7 @@ namespace MultiStationApp
             if (openFileDialogDatabase.ShowDialog() == DialogResult.OK)
             {
                 textBoxDatabase.Text = openFileDialogDatabase.FileName;
+                m_inputFile = openFileDialogDatabase.FileName;
                 fillStationList();
             }
         }
@@ -195,8 +196,8 @@ namespace MultiStationApp
             // override defaults
             oHighLevelSdk.SetHeXMLVersion(HeXmlVersionT.HEXML_VERSION_50);
 
-            // output file from output directory and input file name
-            string outputFile = m_outputDir + "\\" + System.IO.Path.GetFileNameWithoutExtension(m_inputFile) + ".xml";
+            // output file from the output box, inside the output directory unless it holds a full path
+            string outputFile = System.IO.Path.Combine(m_outputDir, textBoxOutput.Text);
 
             // generate HeXML output
             ScanDataHighLevelSdk.RcT rc = oHighLevelSdk.Generate(outputFile);
