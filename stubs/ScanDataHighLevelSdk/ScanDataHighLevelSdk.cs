@@ -87,7 +87,7 @@ namespace ScanDataHighLevelSdk
                 m_stations = stations;
                 return RcT.RC_OK;
             }
-            catch (Exception e) when (e is System.IO.IOException || e is UnauthorizedAccessException || e is System.Xml.XmlException || e is FormatException)
+            catch (Exception e) when (e is System.IO.IOException || e is UnauthorizedAccessException || e is System.Xml.XmlException || e is FormatException || e is OverflowException)
             {
                 return RcT.RC_ERROR_CANNOT_CONNECT_TO_DB;
             }
