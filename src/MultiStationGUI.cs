@@ -48,6 +48,8 @@ namespace MultiStationApp
         void fillStationList()
         {
             checkedListBoxStations.Items.Clear();
+            // Clear raises no ItemCheck, so Generate is disabled here until a station is checked.
+            buttonGenerate.Enabled = false;
             // Resets the remembered station before reloading, so edits are not written back to an
             // index from the previous list.
             ReadScanTrafo(ScanDataHighLevelSdk.ScanDataHighLevelSdkC.NO_STATION);
@@ -97,10 +99,11 @@ namespace MultiStationApp
         void textBoxKeyPressCheckIfDoubleValue(object sender, KeyPressEventArgs e)
         {
             // standard helper function provided by .NET framework
-            if (char.IsDigit(e.KeyChar) == false && char.IsControl(e.KeyChar) == false && e.KeyChar != '.' && e.KeyChar != '-')
+            if (char.IsDigit(e.KeyChar) == false && char.IsControl(e.KeyChar) == false && e.KeyChar.ToString() != System.Globalization.NumberFormatInfo.CurrentInfo.NumberDecimalSeparator && e.KeyChar != '-')
             {
-                // Drops the keystroke. Only digits, '.', '-' and control keys pass, so text such
-                // as "1-2" can still be typed and is left to textBoxValidating.
+                // Drops the keystroke. Only digits, the current culture's decimal separator, '-'
+                // and control keys pass, so text such as "1-2" can still be typed and is left to
+                // textBoxValidating.
                 e.Handled = true;
             }
         }
