@@ -368,9 +368,7 @@ namespace MultiStationApp
         static void showErrorMessage(string message, string title)
         {
             // The title gets a prefix, e.g. "Multi Station: Invalid input file".
-            string _title = "Multi Station: ";
-
-            MessageBox.Show(message, _title + title, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            MessageBox.Show(message, "Multi Station: " + title, MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
     }
 }
