@@ -230,14 +230,14 @@ namespace MultiStationApp
                 double dTransX  = Convert.ToDouble(textBoxTranslationX.Text);
                 double dTransY  = Convert.ToDouble(textBoxTranslationY.Text);
                 double dTransZ  = Convert.ToDouble(textBoxTranslationZ.Text);
-                double dRotU    = Convert.ToDouble(textBoxRotationX.Text);
-                double dRotV    = Convert.ToDouble(textBoxRotationY.Text);
-                double dRotW    = Convert.ToDouble(textBoxRotationZ.Text);
+                double dRotX    = Convert.ToDouble(textBoxRotationX.Text);
+                double dRotY    = Convert.ToDouble(textBoxRotationY.Text);
+                double dRotZ    = Convert.ToDouble(textBoxRotationZ.Text);
                 double dScaleX  = Convert.ToDouble(textBoxScaleX.Text);
                 double dScaleY  = Convert.ToDouble(textBoxScaleY.Text);
                 double dScaleZ  = Convert.ToDouble(textBoxScaleZ.Text);
 
-                RcT rc = oHighLevelSdk.SetScanTrafo(m_nSelectedIndex, dTransX, dTransY, dTransZ, dRotU, dRotV, dRotW, dScaleX, dScaleY, dScaleZ);
+                RcT rc = oHighLevelSdk.SetScanTrafo(m_nSelectedIndex, dTransX, dTransY, dTransZ, dRotX, dRotY, dRotZ, dScaleX, dScaleY, dScaleZ);
 
                 if (rc == RcT.RC_ERROR_OUT_OF_RANGE)
                 {
